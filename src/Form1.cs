@@ -9,6 +9,49 @@ namespace Pbbuild
     {
         private delegate void DelShowMg(string msg);
 
+        public Form1()
+        {
+            InitializeComponent();
+            MessageShow.EventShowMsg += ShowMsg;
+        }
+
+        /// <summary>
+        /// 在窗口线程上输出消息
+        /// </summary>
+        /// <param name="msg"></param>
+        private void ShowMsg(string msg)
+        {
+            BeginInvoke(new DelShowMg(delegate (string m) { textBoxMsg.AppendText(m + Environment.NewLine); }), msg);
+        }
+
+        private void buttonBuild_Click(object sender, EventArgs e)
+        {
+            NodeName.logicalFilename = textBoxName.Text;
+            RunCmd(SriptClass.GetBuildCmdStr(textBoxSource.Text, textBoxOutput.Text));
+        }
+
+        private void buttonGrpc_Click(object sender, EventArgs e)
+        {
+            RunCmd(SriptClass.GetGrpcShellCmdStr(textBoxOutput.Text));
+        }
+
+        private void buttonConfig_Click(object sender, EventArgs e)
+        {
+            SriptClass.Path_Dll = textBoxOutput.Text;
+            NodeName.logicalFilename = textBoxName.Text;
+            ConfigMonitor.UpdateAppConfig("logicalFilename", textBoxName.Text);
+        }
+
+        private void buttonCopy_Click(object sender, EventArgs e)
+        {
+            MessageShow.MessageSend.ShowMsg(CopyFolder(textBoxSource.Text, textBoxOutput.Text) == 1 ? "复制成功" : "复制失败");
+        }
+
+        private void buttonDelete_Click(object sender, EventArgs e)
+        {
+            DeleteFiles(textBoxOutput.Text);
+        }
+
         /// <summary>
         /// Deletes only direct entries through File.Delete, so a subfolder among them makes it
         /// throw; returns true whether or not the folder existed.
@@ -118,6 +161,7 @@ namespace Pbbuild
 
         protected override void Dispose(bool disposing)
         {
+            MessageShow.EventShowMsg -= ShowMsg;
             base.Dispose(disposing);
         }
 

@@ -8,6 +8,32 @@ namespace Pbbuild
         public static string aaaaa = "你好";
 
         /// <summary>
+        /// exe所在目录
+        /// </summary>
+        public static string Path_Exe = AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>
+        /// 生成目录
+        /// </summary>
+        public static string Path_Dll;
+
+        /// <summary>
+        /// exe目录下配置文件xml的名称开头
+        /// </summary>
+        public static string dllPathName = "windows";
+
+        /// <summary>
+        /// 节点配置
+        /// </summary>
+        public static class NodeConfig
+        {
+            /// <summary>
+            /// 逻辑文件名，与NodeName.logicalFilename为同一值
+            /// </summary>
+            public static string LogicalFilename => NodeName.logicalFilename;
+        }
+
+        /// <summary>
         /// 获取客户端cs文件编译脚本
         /// </summary>
         /// <param name="path"></param>
