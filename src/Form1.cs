@@ -91,14 +91,12 @@ namespace Pbbuild
                 // csc.exe in the command resolves there.
                 p.StartInfo.Arguments = @"run /min cmd.exe /c cd C:\Windows\Microsoft.NET\Framework64\v4.0.30319 && " + cmd + " && exit";
 
-                p.Start();
-                // The handler is attached after reading starts, so lines arriving before it is
-                // attached are not shown.
-                p.BeginOutputReadLine();
                 p.OutputDataReceived += delegate (object sender, DataReceivedEventArgs e)
                 {
                     MessageShow.MessageSend.ShowMsg(e.Data); //输出 节点编译信息
                 };
+                p.Start();
+                p.BeginOutputReadLine();
 
                 // Blocks the calling thread until cmd exits; called on the UI thread, the window
                 // stops responding until then.
