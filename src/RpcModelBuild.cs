@@ -22,9 +22,9 @@ namespace Pbbuild
           
             foreach (string s in fileList)
             {
-                // With no backslash in the path, index is -1 and the whole string becomes the
+                // With no separator in the path, index is -1 and the whole string becomes the
                 // name.
-                int index = s.LastIndexOf("\\");
+                int index = s.LastIndexOf(Path.DirectorySeparatorChar);
                 string afterName = s.Substring(index + 1, s.Length - index - 1);//转换后的cs文件名称
                 // Files with the same name from different subfolders map to the same output and
                 // the last one wins.
