@@ -120,7 +120,7 @@ namespace Pbbuild
             try
             {
                 //如果目标路径不存在,则创建目标路径
-                if (!System.IO.Directory.Exists(destFolder))
+                if (!isrpcModel && !System.IO.Directory.Exists(destFolder))
                 {
                     System.IO.Directory.CreateDirectory(destFolder);
                 }
