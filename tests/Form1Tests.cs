@@ -85,7 +85,6 @@ public class Form1Tests : IClassFixture<WindowFixture>
     [Fact]
     public void StartShowsEveryMessageInOrder()
     {
-        Press("buttonDelete", "", "");
         MessageShow.MessageSend.ShowMsg("消息一");
         MessageShow.MessageSend.ShowMsg("消息二");
         Assert.Contains("消息一" + Environment.NewLine + "消息二", Log());
