@@ -40,16 +40,15 @@ namespace Pbbuild
         /// <returns></returns>
         public static string GetGrpcShellCmdStr(string path)
         {
-            // path is joined to file names with no separator, so it must end in one; note also
-            // that there is no space between path and the first dll name.
-            string BuildCmdStr = @"csc.exe " + path +
+            // path is joined to file names with no separator, so it must end in one.
+            string BuildCmdStr = @"csc.exe /reference:" + path +
                @"Grpc.Core.Ext.dll " +
-               @"grpc_csharp_ext_x64.dll " +
-               @"Grpc.Core.dll " +
-               @"Google.Protobuf.dll " +
+               @"/reference:grpc_csharp_ext_x64.dll " +
+               @"/reference:Grpc.Core.dll " +
+               @"/reference:Google.Protobuf.dll " +
                @"/reference:System.Data.dll " +
                @"/reference:System.Configuration.dll " +
-               "/reference:virtualnetwork/GrpcService/sources/GrpcService.cs " +
+               "virtualnetwork/GrpcService/sources/GrpcService.cs " +
                @"/reference:System.Xml.dll " +
                @"/reference:System.dll " +
                @"/reference:System.Net.Sockets.dll" + " " +
@@ -75,36 +74,35 @@ namespace Pbbuild
             // The root folder is scanned here because getDirectory looks only at subfolders.
             RpcModelBuild.getFileName(sourceDir, NodeName.logicalFilename + ".cs"); //逻辑代码文件
             RpcModelBuild.getDirectory(sourceDir, NodeName.logicalFilename + ".cs"); //逻辑代码文件
-            // Writes RpcModel_-prefixed copies into tarDir, while the command below reads them
-            // from sourceDir, so both must be the same folder for the compile to find them.
+            // Writes RpcModel_-prefixed copies into tarDir, where the command below reads them.
             rpcAction(sourceDir, tarDir);
 
             // Each fragment ends with a space so the options stay separated; for example, a
-            // logicalFilename of X gives sourceDir + "RpcModel_X.cs".
+            // logicalFilename of X gives tarDir + "RpcModel_X.cs".
             string BuildCmdStr =
                 @"csc.exe "
-                + sourceDir + @"RpcModel_" + NodeName.logicalFilename + ".cs "
-                + sourceDir + @"RpcModel_temp.cs "
-                + sourceDir + @"RpcModel_Enum.cs "
+                + tarDir + @"RpcModel_" + NodeName.logicalFilename + ".cs "
+                + tarDir + @"RpcModel_temp.cs "
+                + tarDir + @"RpcModel_Enum.cs "
                 + "virtualnetwork/GrpcService/project_config.cs "
                 + "virtualnetwork/GrpcService/sources/GrpcService.cs "
                 + @"/o+ "
                 + @"/optimize+ "
                 + @"/target:library "
-                + @"/out:" + sourceDir + @"__" + NodeName.logicalFilename + ".cs "
-                + @"/reference: "
-                + "Grpc.Core.Ext.dll "
-                + "grpc_csharp_ext_x64.dll "
-                + "Grpc.Core.dll "
-                + "Google.Protobuf.dll "
-                + "System.Data.dll "
-                + "System.Configuration.dll "
-                + "System.Xml.dll "
-                + "System.dll "
+                + @"/out:" + tarDir + @"__" + NodeName.logicalFilename + ".cs "
+                + @"/reference:"
+                + "Grpc.Core.Ext.dll;"
+                + "grpc_csharp_ext_x64.dll;"
+                + "Grpc.Core.dll;"
+                + "Google.Protobuf.dll;"
+                + "System.Data.dll;"
+                + "System.Configuration.dll;"
+                + "System.Xml.dll;"
+                + "System.dll;"
                 + "System.Net.Sockets.dll "
                 + @"/debug+"
                 + @" /debug:full "
-                + "/checked- /langversion:default /platform:anycpu32preferred /warnaserror-";
+                + "/checked- /langversion:default /platform:anycpu /warnaserror-";
 
             return BuildCmdStr;
 

@@ -98,6 +98,8 @@ public class Form1Tests : IClassFixture<WindowFixture>
         string log = Press("buttonBuild", source, output);
         Assert.Equal("sub/Logic.cs", File.ReadAllText(output + "RpcModel_Logic.cs").Trim());
         Assert.False(File.Exists(output + "RpcModel_Other.cs"));
+        // The options parse and the compiler looks for the RpcModel_ copies in the output folder.
+        Assert.Contains(output + "RpcModel_temp.cs", log);
         Assert.InRange(log.IndexOf("error CS"), 0, log.IndexOf("执行完成"));
         Assert.EndsWith("执行完成", log.TrimEnd());
     }
@@ -106,6 +108,9 @@ public class Form1Tests : IClassFixture<WindowFixture>
     public void BuildClientShowsCompilerMessages()
     {
         string log = Press("buttonGrpc", "", NewDir());
+        // The dlls are references and GrpcService.cs the source.
+        Assert.DoesNotMatch(@"CS2001.*\.dll", log);
+        Assert.Matches(@"CS2001.*GrpcService\.cs", log);
         Assert.InRange(log.IndexOf("error CS"), 0, log.IndexOf("执行完成"));
         Assert.EndsWith("执行完成", log.TrimEnd());
     }
