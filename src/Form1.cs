@@ -53,14 +53,14 @@ namespace Pbbuild
         }
 
         /// <summary>
-        /// Deletes only direct entries through File.Delete, so a subfolder among them makes it
-        /// throw; returns true whether or not the folder existed.
+        /// Deletes only the folder's direct files, leaving its subfolders; returns true whether or
+        /// not the folder existed.
         /// </summary>
         public bool DeleteFiles(string path)
         {
             if (Directory.Exists(path))//判断是否存在
             {
-                string[] childFilePaths = Directory.GetFileSystemEntries(path);//获取所有子文件路径
+                string[] childFilePaths = Directory.GetFiles(path);//获取所有子文件路径
                 foreach (string childFilePath in childFilePaths)
                 {
                     File.Delete(childFilePath);
@@ -101,14 +101,15 @@ namespace Pbbuild
                 // Blocks the calling thread until cmd exits; called on the UI thread, the window
                 // stops responding until then.
                 p.WaitForExit();
+                p.Close();
 
                 MessageShow.MessageSend.ShowMsg("执行完成");
                 return "";
             }
             catch (Exception ex)
             {
-                // Errors are swallowed and give the same empty result as success.
-                return "";
+                MessageShow.MessageSend.ShowMsg(ex.Message);
+                return ex.Message;
             }
         }
 
