@@ -40,7 +40,8 @@ namespace Pbbuild
         /// <returns></returns>
         public static string GetGrpcShellCmdStr(string path)
         {
-            // path is joined to file names with no separator, so it must end in one.
+            // path is joined to file names with no separator, so it must end in one; note also
+            // that there is no space between path and the first dll name.
             string BuildCmdStr = @"csc.exe /reference:" + path +
                @"Grpc.Core.Ext.dll " +
                @"/reference:grpc_csharp_ext_x64.dll " +
