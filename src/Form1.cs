@@ -27,7 +27,14 @@ namespace Pbbuild
         private void buttonBuild_Click(object sender, EventArgs e)
         {
             NodeName.logicalFilename = textBoxName.Text;
-            RunCmd(SriptClass.GetBuildCmdStr(textBoxSource.Text, textBoxOutput.Text));
+            try
+            {
+                RunCmd(SriptClass.GetBuildCmdStr(textBoxSource.Text, textBoxOutput.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageShow.MessageSend.ShowMsg(ex.Message);
+            }
         }
 
         private void buttonGrpc_Click(object sender, EventArgs e)

@@ -150,6 +150,7 @@ public class Form1Tests : IClassFixture<WindowFixture>
     public void FailuresShowAsMessagesAndThrowNothing()
     {
         Assert.NotEmpty(Press("buttonConfig", "", "").Trim());
+        Assert.NotEmpty(Press("buttonBuild", NewDir() + "missing", NewDir()).Trim());
         Assert.Contains("复制失败", Press("buttonCopy", NewDir() + "missing", NewDir()));
         Assert.True(form.DeleteFiles(NewDir() + "missing"));
     }
