@@ -70,13 +70,12 @@ namespace Pbbuild
         public static string GetBuildCmdStr(string sourceDir, string tarDir)
         {
             // Collection must finish before Build runs, since Build reads the static list.
-            Action<string, string> rpcAction = RpcModelBuild.Build;
             RpcModelBuild.fileList = new List<string>();
             // The root folder is scanned here because getDirectory looks only at subfolders.
             RpcModelBuild.getFileName(sourceDir, NodeName.logicalFilename + ".cs"); //逻辑代码文件
             RpcModelBuild.getDirectory(sourceDir, NodeName.logicalFilename + ".cs"); //逻辑代码文件
             // Writes RpcModel_-prefixed copies into tarDir, where the command below reads them.
-            rpcAction(sourceDir, tarDir);
+            RpcModelBuild.Build(sourceDir, tarDir);
 
             // Each fragment ends with a space so the options stay separated; for example, a
             // logicalFilename of X gives tarDir + "RpcModel_X.cs".
